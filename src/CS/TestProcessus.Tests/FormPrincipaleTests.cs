@@ -53,6 +53,8 @@ namespace TestProcessus
                 try
                 {
                     Assert.NotNull(thread);
+                    // Un thread de premier plan garderait le processus en vie après la fermeture.
+                    Assert.True(thread.IsBackground);
                     Thread.Sleep(200);
                     Assert.True(thread.IsAlive);
 

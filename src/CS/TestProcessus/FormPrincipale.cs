@@ -14,6 +14,7 @@ namespace TestProcessus
         private void btnStartThread_Click(object sender, EventArgs e)
         {
             mThread = new Thread(MonThreadRun);
+            mThread.IsBackground = true;
             mThread.Start();
         }
 
