@@ -8,8 +8,8 @@ namespace TestProcessus
         private IContainer components = null;
         private Button btnStartThread;
         private Button btnArretThread;
-      
-protected override void Dispose(bool disposing)
+
+        protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
